@@ -47,7 +47,7 @@ namespace Welririx.Core.Migration
 				catch(Exception e)
 				{
 					r += RollBackTransaction("A_1121_6870");
-					r += new Result(2031,ResultSeverity.Fatal, e);
+					r += new Result(2031,Welririx.Core.ResultSeverity.Fatal, e);
 				}
 			}
 			return r;
@@ -73,7 +73,7 @@ namespace Welririx.Core.Migration
 				catch(Exception e)
 				{
 					r += RollBackTransaction("U_1121_6870");
-					r += new Result(2032,ResultSeverity.Fatal, e);
+					r += new Result(2032,Welririx.Core.ResultSeverity.Fatal, e);
 				}
 			}
 			return r;
@@ -99,7 +99,7 @@ namespace Welririx.Core.Migration
 				catch(Exception e)
 				{
 					r += RollBackTransaction("D_1121_6870");
-					r += new Result(2033,ResultSeverity.Fatal, e);
+					r += new Result(2033,Welririx.Core.ResultSeverity.Fatal, e);
 				}
 			}
 			return r;
