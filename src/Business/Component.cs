@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data.Common;
 using System.Globalization;
 using System.Resources;
 using System.Runtime.Serialization;
+using Npgsql;
 using Welririx.Core.Data;
 
 namespace Welririx.Core.Business
@@ -15,12 +17,16 @@ namespace Welririx.Core.Business
     public abstract class Component : INotifyPropertyChanged, ISerializable
     {
         private const long ErrorUnknownColumn = 28012;
+        private const long ErrorRecordNotFound = 28013;
+        private const long ErrorDatabase = 28014;
 
         private static readonly ResourceManager s_Resources = new ResourceManager("Welririx.Core.Resources", typeof(Component).Assembly);
 
         protected string m_sTableName;
 
         private bool m_bBusy;
+        private NpgsqlConnection m_Connection;
+        private NpgsqlTransaction m_Transaction;
 
         protected Component()
         {
@@ -31,6 +37,9 @@ namespace Welririx.Core.Business
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>The PostgreSQL database that every component reads and writes.</summary>
+        public static string ConnectionString { get; set; } = "Host=localhost;Database=welririx;Username=welririx;Password=welririx";
 
         protected List<DBRef> KeyColumns { get; } = new List<DBRef>();
 
@@ -111,9 +120,30 @@ namespace Welririx.Core.Business
             return true;
         }
 
+        /// <summary>Reads the row of the key into the component; no row, or no database, is a failure.</summary>
         public Result LoadByKey()
         {
-            throw new NotImplementedException();
+            try
+            {
+                GetTheSchemaTable(out SchemaTable table);
+                using (var connection = new NpgsqlConnection(ConnectionString))
+                using (var command = new NpgsqlCommand("", connection))
+                {
+                    connection.Open();
+                    command.CommandText = SelectSql(table) + WhereClause(command, KeyNames());
+                    using (var reader = command.ExecuteReader())
+                    {
+                        if (!reader.Read())
+                            return NotFound();
+                        Fill(reader, table);
+                    }
+                }
+                return Result.Success;
+            }
+            catch (Exception e)
+            {
+                return new Result(ErrorDatabase, ResultSeverity.Fatal, e);
+            }
         }
 
         protected void NotifyParent()
@@ -122,32 +152,126 @@ namespace Welririx.Core.Business
 
         protected Result BeginTransaction(string name)
         {
-            throw new NotImplementedException();
+            try
+            {
+                m_Connection = new NpgsqlConnection(ConnectionString);
+                m_Connection.Open();
+                m_Transaction = m_Connection.BeginTransaction();
+                return Result.Success;
+            }
+            catch (Exception e)
+            {
+                CloseConnection();
+                return new Result(ErrorDatabase, ResultSeverity.Fatal, e);
+            }
         }
 
         protected Result CommitTransaction(string name)
         {
-            throw new NotImplementedException();
+            return EndTransaction(true);
         }
 
         protected Result RollBackTransaction(string name)
         {
-            throw new NotImplementedException();
+            return EndTransaction(false);
         }
 
+        /// <summary>CheckAllRequired; a new key from the key column's sequence where it is empty; INSERT of the non-null columns.</summary>
         protected Result AddInternal()
         {
-            throw new NotImplementedException();
+            var r = CheckAllRequired();
+            IsValid = r.IsSuccess;
+            if (!r.IsSuccess)
+                return r;
+            GetTheSchemaTable(out SchemaTable table);
+            m_bBusy = true;
+            try
+            {
+                foreach (var key in KeyColumns)
+                {
+                    var sequence = table.Columns[key.Column].RefTable;
+                    if (UnderlyingDataStore.IsNull(key.Column) && !string.IsNullOrEmpty(sequence))
+                    {
+                        using (var next = NewCommand())
+                        {
+                            next.CommandText = "SELECT nextval(" + AddParameter(next, sequence) + "::regclass)";
+                            SetDataValue(key.Column, Convert.ChangeType(next.ExecuteScalar(), GetDataValue(key.Column).GetType()));
+                        }
+                    }
+                }
+                using (var command = NewCommand())
+                {
+                    var columns = new List<string>();
+                    var values = new List<string>();
+                    foreach (var column in table.Columns.Keys)
+                    {
+                        if (!UnderlyingDataStore.IsNull(column))
+                        {
+                            columns.Add(column);
+                            values.Add(AddParameter(command, GetDataValue(column)));
+                        }
+                    }
+                    command.CommandText = "INSERT INTO " + m_sTableName + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", values) + ")";
+                    command.ExecuteNonQuery();
+                }
+                UnderlyingDataStore.ClearDirty();
+                return Result.Success;
+            }
+            finally
+            {
+                m_bBusy = false;
+            }
         }
 
+        /// <summary>CheckAllRequired; UPDATE of the dirty columns by key.</summary>
         protected Result UpdateInternal()
         {
-            throw new NotImplementedException();
+            var r = CheckAllRequired();
+            IsValid = r.IsSuccess;
+            if (!r.IsSuccess)
+                return r;
+            GetTheSchemaTable(out SchemaTable table);
+            m_bBusy = true;
+            try
+            {
+                using (var command = NewCommand())
+                {
+                    var keys = KeyNames();
+                    var assignments = new List<string>();
+                    foreach (var column in table.Columns.Keys)
+                    {
+                        if (UnderlyingDataStore.IsDirty(column) && !keys.Contains(column))
+                            assignments.Add(column + " = " + AddParameter(command, UnderlyingDataStore.IsNull(column) ? DBNull.Value : GetDataValue(column)));
+                    }
+                    // with nothing changed, the statement still tells whether the row is there
+                    if (assignments.Count == 0)
+                        assignments.Add(keys[0] + " = " + keys[0]);
+                    command.CommandText = "UPDATE " + m_sTableName + " SET " + string.Join(", ", assignments) + WhereClause(command, keys);
+                    if (command.ExecuteNonQuery() == 0)
+                        return NotFound();
+                }
+                UnderlyingDataStore.ClearDirty();
+                return Result.Success;
+            }
+            finally
+            {
+                m_bBusy = false;
+            }
         }
 
+        /// <summary>CheckChildrenInDatabase; DELETE by key.</summary>
         protected Result DeleteInternal()
         {
-            throw new NotImplementedException();
+            var r = CheckChildrenInDatabase();
+            if (!r.IsSuccess)
+                return r;
+            using (var command = NewCommand())
+            {
+                command.CommandText = "DELETE FROM " + m_sTableName + WhereClause(command, KeyNames());
+                if (command.ExecuteNonQuery() == 0)
+                    return NotFound();
+            }
+            return Result.Success;
         }
 
         public virtual Result Add()
@@ -167,6 +291,106 @@ namespace Welririx.Core.Business
 
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
+        }
+
+        /// <summary>Sets the columns of the table from the current row of a SELECT of <see cref="SelectSql"/>; DB nulls become the null defaults.</summary>
+        internal void Fill(DbDataReader reader, SchemaTable table)
+        {
+            m_bBusy = true;
+            try
+            {
+                var i = 0;
+                foreach (var column in table.Columns.Values)
+                {
+                    SetDataValue(column.Name, reader.IsDBNull(i) ? NullValueOf(column) : reader.GetValue(i));
+                    i++;
+                }
+            }
+            finally
+            {
+                m_bBusy = false;
+            }
+            UnderlyingDataStore.ClearDirty();
+            IsLoaded = true;
+        }
+
+        private static object NullValueOf(SchemaColumn column)
+        {
+            switch (column.DataType)
+            {
+                case "I":
+                    return NullDefault.IntDefault;
+                case "T":
+                    return NullDefault.DateTimeDefault;
+                default:
+                    return NullDefault.StringDefault;
+            }
+        }
+
+        private protected string SelectSql(SchemaTable table)
+        {
+            return "SELECT " + string.Join(", ", table.Columns.Keys) + " FROM " + m_sTableName;
+        }
+
+        /// <summary>A WHERE clause that matches each of the columns to the component's value, as parameters of the command.</summary>
+        private protected string WhereClause(NpgsqlCommand command, List<string> columns)
+        {
+            var conditions = new List<string>();
+            foreach (var column in columns)
+                conditions.Add(column + " = " + AddParameter(command, GetDataValue(column)));
+            return conditions.Count == 0 ? "" : " WHERE " + string.Join(" AND ", conditions);
+        }
+
+        private static string AddParameter(NpgsqlCommand command, object value)
+        {
+            var name = "@p" + command.Parameters.Count;
+            command.Parameters.AddWithValue(name, value);
+            return name;
+        }
+
+        private List<string> KeyNames()
+        {
+            return KeyColumns.ConvertAll(key => key.Column);
+        }
+
+        private Result NotFound()
+        {
+            var key = string.Join(", ", KeyNames().ConvertAll(column => Convert.ToString(GetDataValue(column))));
+            return new Result(ErrorRecordNotFound, ResultSeverity.Error, LoadLocalString("Component_ErrorRecordNotFound", m_sTableName, key));
+        }
+
+        /// <summary>A command in the open transaction.</summary>
+        private NpgsqlCommand NewCommand()
+        {
+            return new NpgsqlCommand("", m_Connection, m_Transaction);
+        }
+
+        private Result EndTransaction(bool commit)
+        {
+            try
+            {
+                if (commit)
+                    m_Transaction.Commit();
+                else
+                    m_Transaction.Rollback();
+                return Result.Success;
+            }
+            catch (Exception e)
+            {
+                return new Result(ErrorDatabase, ResultSeverity.Fatal, e);
+            }
+            finally
+            {
+                CloseConnection();
+            }
+        }
+
+        private void CloseConnection()
+        {
+            m_Transaction?.Dispose();
+            m_Transaction = null;
+            m_Connection?.Dispose();
+            m_Connection = null;
         }
     }
 }
