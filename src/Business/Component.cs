@@ -18,7 +18,7 @@ namespace Welririx.Core.Business
     {
         private const long ErrorUnknownColumn = 28012;
         private const long ErrorRecordNotFound = 28013;
-        private const long ErrorDatabase = 28014;
+        private protected const long ErrorDatabase = 28014;
 
         private static readonly ResourceManager s_Resources = new ResourceManager("Welririx.Core.Resources", typeof(Component).Assembly);
 
@@ -27,6 +27,9 @@ namespace Welririx.Core.Business
         private bool m_bBusy;
         private NpgsqlConnection m_Connection;
         private NpgsqlTransaction m_Transaction;
+
+        /// <summary>The collection that loaded this component, if any.</summary>
+        internal ComponentCollection m_Parent;
 
         protected Component()
         {
@@ -146,8 +149,11 @@ namespace Welririx.Core.Business
             }
         }
 
+        /// <summary>Tells the collection that loaded this component that it changed.</summary>
         protected void NotifyParent()
         {
+            if (m_Parent != null)
+                m_Parent.IsValid = false;
         }
 
         protected Result BeginTransaction(string name)
