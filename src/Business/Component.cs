@@ -14,7 +14,7 @@ namespace Welririx.Core.Business
     /// A business component: the values of one row of its table, with null and dirty marks,
     /// loaded by its key and written back in a transaction.
     /// </summary>
-    public abstract class Component : INotifyPropertyChanged, ISerializable
+    public abstract class Component : INotifyPropertyChanged, ISerializable, IDeserializationCallback
     {
         private const long ErrorUnknownColumn = 28012;
         private const long ErrorRecordNotFound = 28013;
@@ -31,12 +31,16 @@ namespace Welririx.Core.Business
         /// <summary>The collection that loaded this component, if any.</summary>
         internal ComponentCollection m_Parent;
 
+        /// <summary>The values read by the serialization constructor, set back once the subclasses' constructors have run.</summary>
+        private SerializationInfo m_SerializationInfo;
+
         protected Component()
         {
         }
 
         protected Component(SerializationInfo info, StreamingContext context)
         {
+            m_SerializationInfo = info;
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -295,8 +299,45 @@ namespace Welririx.Core.Business
             return DeleteInternal();
         }
 
+        /// <summary>Writes each non-null column, and whether the component was loaded.</summary>
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
+            GetTheSchemaTable(out SchemaTable table);
+            m_bBusy = true;
+            try
+            {
+                foreach (var column in table.Columns.Keys)
+                {
+                    if (!UnderlyingDataStore.IsNull(column))
+                        info.AddValue(column, GetDataValue(column));
+                }
+            }
+            finally
+            {
+                m_bBusy = false;
+            }
+            info.AddValue(nameof(IsLoaded), IsLoaded);
+        }
+
+        void IDeserializationCallback.OnDeserialization(object sender)
+        {
+            if (m_SerializationInfo == null)
+                return;
+            m_bBusy = true;
+            try
+            {
+                foreach (var entry in m_SerializationInfo)
+                {
+                    if (entry.Name != nameof(IsLoaded))
+                        SetDataValue(entry.Name, entry.Value);
+                }
+            }
+            finally
+            {
+                m_bBusy = false;
+            }
+            IsLoaded = m_SerializationInfo.GetBoolean(nameof(IsLoaded));
+            m_SerializationInfo = null;
         }
 
         /// <summary>Sets the columns of the table from the current row of a SELECT of <see cref="SelectSql"/>; DB nulls become the null defaults.</summary>
