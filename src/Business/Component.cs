@@ -189,13 +189,7 @@ namespace Welririx.Core.Business
         /// <summary>CheckAllRequired; a new key from the key column's sequence where it is empty; INSERT of the non-null columns.</summary>
         protected Result AddInternal()
         {
-            var r = CheckAllRequired();
-            IsValid = r.IsSuccess;
-            if (!r.IsSuccess)
-                return r;
-            GetTheSchemaTable(out SchemaTable table);
-            m_bBusy = true;
-            try
+            return Save(table =>
             {
                 foreach (var key in KeyColumns)
                 {
@@ -224,25 +218,14 @@ namespace Welririx.Core.Business
                     command.CommandText = "INSERT INTO " + m_sTableName + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", values) + ")";
                     command.ExecuteNonQuery();
                 }
-                UnderlyingDataStore.ClearDirty();
                 return Result.Success;
-            }
-            finally
-            {
-                m_bBusy = false;
-            }
+            });
         }
 
         /// <summary>CheckAllRequired; UPDATE of the dirty columns by key.</summary>
         protected Result UpdateInternal()
         {
-            var r = CheckAllRequired();
-            IsValid = r.IsSuccess;
-            if (!r.IsSuccess)
-                return r;
-            GetTheSchemaTable(out SchemaTable table);
-            m_bBusy = true;
-            try
+            return Save(table =>
             {
                 using (var command = NewCommand())
                 {
@@ -257,16 +240,31 @@ namespace Welririx.Core.Business
                     if (assignments.Count == 0)
                         assignments.Add(keys[0] + " = " + keys[0]);
                     command.CommandText = "UPDATE " + m_sTableName + " SET " + string.Join(", ", assignments) + WhereClause(command, keys);
-                    if (command.ExecuteNonQuery() == 0)
-                        return NotFound();
+                    return command.ExecuteNonQuery() == 0 ? NotFound() : Result.Success;
                 }
-                UnderlyingDataStore.ClearDirty();
-                return Result.Success;
+            });
+        }
+
+        /// <summary>Runs CheckAllRequired, then the write with the table's schema while no load may start; a success clears the dirty marks.</summary>
+        private Result Save(Func<SchemaTable, Result> write)
+        {
+            var r = CheckAllRequired();
+            IsValid = r.IsSuccess;
+            if (!r.IsSuccess)
+                return r;
+            GetTheSchemaTable(out SchemaTable table);
+            m_bBusy = true;
+            try
+            {
+                r = write(table);
             }
             finally
             {
                 m_bBusy = false;
             }
+            if (r.IsSuccess)
+                UnderlyingDataStore.ClearDirty();
+            return r;
         }
 
         /// <summary>CheckChildrenInDatabase; DELETE by key.</summary>
