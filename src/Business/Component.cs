@@ -253,15 +253,7 @@ namespace Welririx.Core.Business
             if (!r.IsSuccess)
                 return r;
             GetTheSchemaTable(out SchemaTable table);
-            m_bBusy = true;
-            try
-            {
-                r = write(table);
-            }
-            finally
-            {
-                m_bBusy = false;
-            }
+            WhileBusy(() => r = write(table));
             if (r.IsSuccess)
                 UnderlyingDataStore.ClearDirty();
             return r;
@@ -301,19 +293,14 @@ namespace Welririx.Core.Business
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             GetTheSchemaTable(out SchemaTable table);
-            m_bBusy = true;
-            try
+            WhileBusy(() =>
             {
                 foreach (var column in table.Columns.Keys)
                 {
                     if (!UnderlyingDataStore.IsNull(column))
                         info.AddValue(column, GetDataValue(column));
                 }
-            }
-            finally
-            {
-                m_bBusy = false;
-            }
+            });
             info.AddValue(nameof(IsLoaded), IsLoaded);
         }
 
@@ -321,19 +308,14 @@ namespace Welririx.Core.Business
         {
             if (m_SerializationInfo == null)
                 return;
-            m_bBusy = true;
-            try
+            WhileBusy(() =>
             {
                 foreach (var entry in m_SerializationInfo)
                 {
                     if (entry.Name != nameof(IsLoaded))
                         SetDataValue(entry.Name, entry.Value);
                 }
-            }
-            finally
-            {
-                m_bBusy = false;
-            }
+            });
             IsLoaded = m_SerializationInfo.GetBoolean(nameof(IsLoaded));
             m_SerializationInfo = null;
         }
@@ -341,8 +323,7 @@ namespace Welririx.Core.Business
         /// <summary>Sets the columns of the table from the current row of a SELECT of <see cref="SelectSql"/>; DB nulls become the null defaults.</summary>
         internal void Fill(DbDataReader reader, SchemaTable table)
         {
-            m_bBusy = true;
-            try
+            WhileBusy(() =>
             {
                 var i = 0;
                 foreach (var column in table.Columns.Values)
@@ -350,13 +331,23 @@ namespace Welririx.Core.Business
                     SetDataValue(column.Name, reader.IsDBNull(i) ? NullValueOf(column) : reader.GetValue(i));
                     i++;
                 }
+            });
+            UnderlyingDataStore.ClearDirty();
+            IsLoaded = true;
+        }
+
+        /// <summary>Runs the action while no load may start (CanAutoLoad is false).</summary>
+        private void WhileBusy(Action action)
+        {
+            m_bBusy = true;
+            try
+            {
+                action();
             }
             finally
             {
                 m_bBusy = false;
             }
-            UnderlyingDataStore.ClearDirty();
-            IsLoaded = true;
         }
 
         private static object NullValueOf(SchemaColumn column)
