@@ -28,8 +28,7 @@ namespace Welririx.Core.Migration
 		#region Public Methods
 		public override Result Add()
 		{
-			var r = Result.Success;
-			r = BeginTransaction("A_1121_6870");
+			var r = BeginTransaction("A_1121_6870");
 			if (r.IsSuccess)
 			{
 				try
@@ -54,8 +53,7 @@ namespace Welririx.Core.Migration
 		}
 		public override Result Update()
 		{
-			var r = Result.Success;
-			r = BeginTransaction("U_1121_6870");
+			var r = BeginTransaction("U_1121_6870");
 			if (r.IsSuccess)
 			{
 				try
@@ -80,8 +78,7 @@ namespace Welririx.Core.Migration
 		}
 		public override Result Delete()
 		{
-			var r = Result.Success;
-			r = BeginTransaction("D_1121_6870");
+			var r = BeginTransaction("D_1121_6870");
 			if (r.IsSuccess)
 			{
 				try
@@ -237,10 +234,7 @@ namespace Welririx.Core.Migration
 					}
 					else
 					{
-						var resultillegalvalue = 28011;
-						var resultillegalvalueSev = ResultSeverity.Fatal;
-						var illegalvalueError = "Component_ErrorInvalidValue";
-						r = new Result( resultillegalvalue, resultillegalvalueSev, LoadLocalString( illegalvalueError, new []{ name, "System.Int32", Convert.ToString(value)} ));
+						r = new Result( 28011, ResultSeverity.Fatal, LoadLocalString( "Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value) ));
 					}
 					break;
 				}
@@ -296,7 +290,6 @@ namespace Welririx.Core.Migration
 		}
 		protected override Result GetTheSchemaTable( out SchemaTable oTable )
 		{
-			oTable = null;
 		    return MigrationLogBase.GetSchemaTable( out oTable );
 		}
 		#endregion

@@ -292,18 +292,12 @@ namespace Welririx.Core.Migration
 
         protected override Welririx.Core.Result CheckAllRequired()
         {
-            Welririx.Core.Result functionResult = Welririx.Core.Result.Success;
-
-            functionResult = base.CheckAllRequired();
-            return functionResult;
+            return base.CheckAllRequired();
         }
 
         protected override Welririx.Core.Result CheckChildrenInDatabase()
         {
-            Welririx.Core.Result functionResult = Welririx.Core.Result.Success;
-
-            functionResult = base.CheckChildrenInDatabase();
-            return functionResult;
+            return base.CheckChildrenInDatabase();
         }
 
         public override object GetDataValue(string name)
@@ -387,15 +381,11 @@ namespace Welririx.Core.Migration
 
         public static Welririx.Core.Result GetFKRelationships(ref RelationPool oFKRelationships)
         {
-            Welririx.Core.Result functionResult = Welririx.Core.Result.Success;
-
-            return functionResult;
+            return Welririx.Core.Result.Success;
         }
 
         public static Welririx.Core.Result GetSchemaTable(out SchemaTable oTable)
         {
-            Welririx.Core.Result functionResult = Welririx.Core.Result.Success;
-
             if (m_SchemaTable == null)
             {
                 lock (m_SchemaTableSync)
@@ -551,7 +541,7 @@ namespace Welririx.Core.Migration
             }
 
             oTable = m_SchemaTable;
-            return functionResult;
+            return Welririx.Core.Result.Success;
         }
 
         public static string GetTableNameOfChildCollection(string sFKCommonID)
@@ -565,10 +555,7 @@ namespace Welririx.Core.Migration
 
         protected override Welririx.Core.Result GetTheSchemaTable(out SchemaTable oTable)
         {
-            Welririx.Core.Result functionResult = Welririx.Core.Result.Success;
-
-            oTable = null;
-            functionResult = GetSchemaTable(out oTable);
+            Welririx.Core.Result functionResult = GetSchemaTable(out oTable);
             if (functionResult.IsSuccess)
             {
                 functionResult = AppendParentClassColumnsToSchema(ref oTable);
